@@ -1,6 +1,6 @@
 namespace BeltaNo
 {
-    public class PWConstants
+    public partial class PWConstants
     {
         /// <summary>
         /// Option used when listing the contents of a folder to specify which kinds of items are returned.

@@ -3,7 +3,7 @@ namespace BeltaNo
     using System;
     using System.Runtime.InteropServices;
 
-    public class PWConstants
+    public partial class PWConstants
     {
         public static IntPtr IDNONE = new IntPtr(0);
         public static IntPtr IDOK = new IntPtr(1);
@@ -691,13 +691,6 @@ namespace BeltaNo
             ODBC_Sybase = 0x20,
             ODBC_DB2 = 0x24,
             ODBC_Solid = 0x2c
-        }
-
-        public enum getPWDocsreturnOptions
-        {
-            returnFoldersAndFiles = 0,
-            returnFoldersOnly = 1,
-            returnFilesOnly = 2
         }
     }
 }

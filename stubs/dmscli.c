@@ -1,0 +1,181 @@
+/*
+ * Stand-in for ProjectWise's dmscli.dll (Bentley's native client API), which this
+ * machine lacks. It holds one datasource in memory, its folders with their documents,
+ * and exports only the functions that BeltaNo's PWHelpers and its tests call, with the
+ * C types that PWWrappers marshals: a C# bool is a 4-byte int, Unicode strings and
+ * chars are UTF-16 (uint16_t). On Windows the real client is used.
+ * Built by stubs/dmscli.targets as dmscli.dll.so beside the program that uses it.
+ */
+#include <stdint.h>
+#include <stdlib.h>
+#include <string.h>
+
+#define NAME_MAX_LEN 256
+
+typedef struct
+{
+    int parentId;
+    uint16_t name[NAME_MAX_LEN];
+} Folder;
+
+typedef struct
+{
+    int projectId;
+    uint16_t name[NAME_MAX_LEN];
+} Document;
+
+typedef struct
+{
+    const uint16_t *name; /* datasource buffer: property 7 */
+} DataBuffer;
+
+static int loggedIn;
+static uint16_t datasourceName[NAME_MAX_LEN];
+static Folder *folders;      /* folder id n is folders[n - 1] */
+static int folderCount;
+static Document *documents;  /* document id n is documents[n - 1] */
+static int documentCount;
+static int *selectedProjects, selectedProjectCount;
+static int *selectedDocuments, selectedDocumentCount;
+
+static void copyName(uint16_t *target, const uint16_t *source)
+{
+    int i = 0;
+    for (; source && source[i] && i < NAME_MAX_LEN - 1; i++)
+        target[i] = source[i];
+    target[i] = 0;
+}
+
+static Folder *findFolder(int id)
+{
+    return id > 0 && id <= folderCount ? &folders[id - 1] : NULL;
+}
+
+static int appendText(uint16_t *buffer, int length, int used, const uint16_t *text)
+{
+    for (; *text && used < length - 1; text++)
+        buffer[used++] = *text;
+    buffer[used] = 0;
+    return used;
+}
+
+/* Appends the folder's names from the top level down, joined by separator; returns the new length. */
+static int appendPath(int id, const uint16_t *separator, uint16_t *buffer, int length, int used)
+{
+    Folder *folder = findFolder(id);
+    if (findFolder(folder->parentId))
+        used = appendText(buffer, length, appendPath(folder->parentId, separator, buffer, length, used), separator);
+    return appendText(buffer, length, used, folder->name);
+}
+
+int aaApi_Login(int dsType, const uint16_t *dataSource, const uint16_t *user, const uint16_t *password, const uint16_t *schema)
+{
+    copyName(datasourceName, dataSource);
+    loggedIn = 1;
+    return 1;
+}
+
+void *aaApi_GetActiveDatasource(void)
+{
+    return loggedIn ? datasourceName : NULL;
+}
+
+void *aaApi_SelectDataSourceDataBufferByHandle(void *datasource)
+{
+    if (!datasource)
+        return NULL;
+    DataBuffer *buffer = calloc(1, sizeof(DataBuffer));
+    buffer->name = datasource;
+    return buffer;
+}
+
+const uint16_t *aaApi_DmsDataBufferGetStringProperty(DataBuffer *buffer, int propertyId, int row)
+{
+    return buffer && propertyId == 7 && row == 0 ? buffer->name : NULL;
+}
+
+void aaApi_DmsDataBufferFree(DataBuffer *buffer)
+{
+    free(buffer);
+}
+
+int aaApi_CreateProject(int *projectId, int parentId, int storageId, int managerId, int type, int workflowId,
+                        int workspaceProfileId, int accessFromProject, const uint16_t *name, const uint16_t *desc)
+{
+    if (parentId != 0 && !findFolder(parentId))
+        return 0;
+    folders = realloc(folders, (folderCount + 1) * sizeof(Folder));
+    Folder *folder = &folders[folderCount++];
+    memset(folder, 0, sizeof(Folder));
+    folder->parentId = parentId;
+    copyName(folder->name, name);
+    *projectId = folderCount;
+    return 1;
+}
+
+int aaApi_CreateDocument(int *documentId, int projectId, int storageId, int fileType, int itemType, int applicationId,
+                         int departmentId, int workspaceProfileId, const uint16_t *sourceFile, const uint16_t *fileName,
+                         const uint16_t *name, const uint16_t *desc, const uint16_t *version, int leaveOut,
+                         uint32_t flags, uint16_t *workingFile, int bufferSize, int *attributeId)
+{
+    if (!findFolder(projectId))
+        return 0;
+    documents = realloc(documents, (documentCount + 1) * sizeof(Document));
+    documents[documentCount].projectId = projectId;
+    copyName(documents[documentCount].name, name);
+    *documentId = ++documentCount;
+    return 1;
+}
+
+int aaApi_SelectChildProjects(int projectId)
+{
+    selectedProjects = realloc(selectedProjects, (folderCount + 1) * sizeof(int));
+    selectedProjectCount = 0;
+    for (int i = 0; i < folderCount; i++)
+        if (folders[i].parentId == projectId)
+            selectedProjects[selectedProjectCount++] = i + 1;
+    return selectedProjectCount;
+}
+
+int aaApi_GetProjectNumericProperty(int propertyId, int index)
+{
+    return propertyId == 1 && index >= 0 && index < selectedProjectCount ? selectedProjects[index] : 0;
+}
+
+int aaApi_SelectDocumentsByProjectId(int projectId)
+{
+    selectedDocuments = realloc(selectedDocuments, (documentCount + 1) * sizeof(int));
+    selectedDocumentCount = 0;
+    for (int i = 0; i < documentCount; i++)
+        if (documents[i].projectId == projectId)
+            selectedDocuments[selectedDocumentCount++] = i + 1;
+    return selectedDocumentCount;
+}
+
+int aaApi_GetDocumentNumericProperty(int propertyId, int index)
+{
+    return propertyId == 1 && index >= 0 && index < selectedDocumentCount ? selectedDocuments[index] : 0;
+}
+
+/* Names only: bUseDesc is not held here. */
+int aaApi_GetProjectNamePath2(int projectId, int useDesc, uint16_t separator, uint16_t *buffer, int length)
+{
+    uint16_t separatorText[2] = { separator, 0 };
+    buffer[0] = 0;
+    if (!findFolder(projectId))
+        return 0;
+    appendPath(projectId, separatorText, buffer, length, 0);
+    return 1;
+}
+
+int aaApi_GetDocumentNamePath2(int projectId, int documentId, int useDesc, uint16_t separator, uint16_t *buffer, int length)
+{
+    uint16_t separatorText[2] = { separator, 0 };
+    buffer[0] = 0;
+    if (!findFolder(projectId) || documentId < 1 || documentId > documentCount
+        || documents[documentId - 1].projectId != projectId)
+        return 0;
+    int used = appendText(buffer, length, appendPath(projectId, separatorText, buffer, length, 0), separatorText);
+    appendText(buffer, length, used, documents[documentId - 1].name);
+    return 1;
+}
