@@ -1,7 +1,7 @@
 /*
  * Stand-in for ProjectWise's dmscli.dll (Bentley's native client API), which this
- * machine lacks. It holds one datasource in memory, its folders with their documents,
- * and exports only the functions that BeltaNo's PWHelpers and its tests call, with the
+ * machine lacks. It holds one datasource in memory, its folders with their documents
+ * and access lists, and exports only the functions that BeltaNo's PWHelpers and its tests call, with the
  * C types that PWWrappers marshals: a C# bool is a 4-byte int, Unicode strings and
  * chars are UTF-16 (uint16_t). On Windows the real client is used.
  * Built by stubs/dmscli.targets as dmscli.dll.so beside the program that uses it.
@@ -12,10 +12,26 @@
 
 #define NAME_MAX_LEN 256
 
+/* PWWrappers.ObjectAccessEntry */
+typedef struct
+{
+    int32_t workflowId, stateId, memberType, memberId, accessMask;
+} Entry;
+
+/* PWWrappers.ObjectAccessSet */
+typedef struct
+{
+    int32_t objectType;
+    uint32_t entryCount;
+    Entry *entries;
+} EntrySet;
+
 typedef struct
 {
     int parentId;
     uint16_t name[NAME_MAX_LEN];
+    int accessCount;
+    Entry *access;
 } Folder;
 
 typedef struct
@@ -27,6 +43,8 @@ typedef struct
 typedef struct
 {
     const uint16_t *name; /* datasource buffer: property 7 */
+    int count;            /* access list buffer: its entries */
+    Entry *entries;
 } DataBuffer;
 
 static int loggedIn;
@@ -96,6 +114,8 @@ const uint16_t *aaApi_DmsDataBufferGetStringProperty(DataBuffer *buffer, int pro
 
 void aaApi_DmsDataBufferFree(DataBuffer *buffer)
 {
+    if (buffer)
+        free(buffer->entries);
     free(buffer);
 }
 
@@ -177,5 +197,62 @@ int aaApi_GetDocumentNamePath2(int projectId, int documentId, int useDesc, uint1
         return 0;
     int used = appendText(buffer, length, appendPath(projectId, separatorText, buffer, length, 0), separatorText);
     appendText(buffer, length, used, documents[documentId - 1].name);
+    return 1;
+}
+
+void *aaApi_SelectAccessControlDataBuffer(uint32_t flags, int objectType, int objectId1, int objectId2,
+                                         int workflowId, int stateId, uint32_t requiredMask)
+{
+    Folder *folder = findFolder(objectId1);
+    if (!folder)
+        return NULL;
+    DataBuffer *buffer = calloc(1, sizeof(DataBuffer));
+    buffer->count = folder->accessCount;
+    buffer->entries = malloc(folder->accessCount * sizeof(Entry));
+    memcpy(buffer->entries, folder->access, folder->accessCount * sizeof(Entry));
+    return buffer;
+}
+
+int aaApi_DmsDataBufferGetCount(DataBuffer *buffer)
+{
+    return buffer ? buffer->count : 0;
+}
+
+/* An access list entry's field by its ACCE_PROP_* number: 6 member type, 7 member id, 8 access mask. */
+int aaApi_DmsDataBufferGetNumericProperty(DataBuffer *buffer, int propertyId, int row)
+{
+    if (!buffer || row < 0 || row >= buffer->count)
+        return 0;
+    Entry *entry = &buffer->entries[row];
+    return propertyId == 6 ? entry->memberType : propertyId == 7 ? entry->memberId
+        : propertyId == 8 ? entry->accessMask : 0;
+}
+
+static void stripAccessBeneath(int projectId)
+{
+    for (int i = 0; i < folderCount; i++)
+        if (folders[i].parentId == projectId)
+        {
+            folders[i].accessCount = 0;
+            stripAccessBeneath(i + 1);
+        }
+}
+
+/* The sets' entries become the folder's access list; subItemFlags 15 (SUBITEM_ACCESS_STRIP_ALL)
+   also empties the lists of all folders beneath it. */
+int aaApi_ApplyAccessControlList(int objectType, int objectId1, int objectId2, int setCount, EntrySet *sets, int subItemFlags)
+{
+    Folder *folder = findFolder(objectId1);
+    if (!folder)
+        return 0;
+    folder->accessCount = 0;
+    for (int i = 0; i < setCount; i++)
+    {
+        folder->access = realloc(folder->access, (folder->accessCount + sets[i].entryCount) * sizeof(Entry));
+        memcpy(folder->access + folder->accessCount, sets[i].entries, sets[i].entryCount * sizeof(Entry));
+        folder->accessCount += sets[i].entryCount;
+    }
+    if (subItemFlags == 15)
+        stripAccessBeneath(objectId1);
     return 1;
 }

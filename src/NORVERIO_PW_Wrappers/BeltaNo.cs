@@ -622,7 +622,7 @@ namespace BeltaNo
             public int objectType;            // The type of object (...FILE, ...DOCUMENT, ...PROJECT)
             [MarshalAs(UnmanagedType.U4)]
             public uint entryCount;             // The number of entries pointed to by entries.
-            [MarshalAs(UnmanagedType.I4)]
+            [MarshalAs(UnmanagedType.SysInt)]
             public IntPtr entries;                // An array of AAOBJECTAENTRY structures defining the type. 
                                                   //   May be NULL if entryCount is 0.
         }

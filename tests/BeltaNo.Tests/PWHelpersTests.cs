@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 
@@ -69,6 +71,51 @@ namespace BeltaNo.Tests
                 rowNames.Add(folderNames[rows[i, 0]] + "," + (rows[i, 1] == "" ? "" : documentNames[rows[i, 1]]) + "," + rows[i, 2]);
             }
             Assert.Equal(expected, rows == null ? null : string.Join(";", rowNames));
+        }
+
+        // Makes the entries, each a member type, member id and access mask, the folder's access list
+        private static void SetAccess(int folderId, params int[][] entries)
+        {
+            int entrySize = Marshal.SizeOf(typeof(PWWrappers.ObjectAccessEntry));
+            IntPtr entryArray = Marshal.AllocHGlobal(entrySize * entries.Length);
+            for (int i = 0; i < entries.Length; i++)
+            {
+                PWWrappers.ObjectAccessEntry entry = new PWWrappers.ObjectAccessEntry { memberType = entries[i][0], memberId = entries[i][1], accessMask = entries[i][2] };
+                Marshal.StructureToPtr(entry, entryArray + i * entrySize, false);
+            }
+            PWWrappers.ObjectAccessSet set = new PWWrappers.ObjectAccessSet { objectType = 2, entryCount = (uint)entries.Length, entries = entryArray };
+            IntPtr setPointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PWWrappers.ObjectAccessSet)));
+            Marshal.StructureToPtr(set, setPointer, false);
+            Assert.True(PWWrappers.aaApi_ApplyAccessControlList(2, folderId, 0, 1, setPointer, PWConstants.SUBITEM_ACCESS_UNCHANGED));
+            Marshal.FreeHGlobal(setPointer);
+            Marshal.FreeHGlobal(entryArray);
+        }
+
+        // The folder's access list, an entry "member type,member id,access mask" each
+        private static List<string> ReadAccess(int folderId)
+        {
+            IntPtr buffer = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, 2, folderId, 0, 0, 0, 0);
+            List<string> entries = new List<string>();
+            for (int i = 0; i < PWWrappers.aaApi_DmsDataBufferGetCount(buffer); i++)
+            {
+                entries.Add(PWWrappers.aaApi_DmsDataBufferGetNumericProperty(buffer, PWConstants.ACCE_PROP_MEMTYPE, i) + "," +
+                    PWWrappers.aaApi_DmsDataBufferGetNumericProperty(buffer, PWConstants.ACCE_PROP_MEMID, i) + "," +
+                    PWWrappers.aaApi_DmsDataBufferGetNumericProperty(buffer, PWConstants.ACCE_PROP_ACCEMASK, i));
+            }
+            PWWrappers.aaApi_DmsDataBufferFree(buffer);
+            return entries;
+        }
+
+        [Fact]
+        public void ReadAccessGivesEachMemberReadAndClearsTheListsBeneath()
+        {
+            SetAccess(plans, new[] { 1, 5, PWConstants.AADMS_ACCESS_FULL }, new[] { 2, 3, PWConstants.AADMS_ACCESS_DEFAULT });
+            SetAccess(sheets, new[] { 1, 7, PWConstants.AADMS_ACCESS_FULL });
+
+            Assert.True(PWHelpers.testaccess(plans));
+
+            Assert.Equal(new[] { "1,5,4", "2,3,4" }, ReadAccess(plans));
+            Assert.Empty(ReadAccess(sheets));
         }
     }
 }
