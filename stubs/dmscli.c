@@ -1,16 +1,24 @@
 /*
  * Stand-in for ProjectWise's dmscli.dll (Bentley's native client API), which this
  * machine lacks. It holds one datasource in memory, its folders with their documents
- * and access lists, and exports only the functions that BeltaNo's PWHelpers and its tests call, with the
+ * and access lists (documents have names but no content: copying one out makes an empty
+ * file), and exports only the functions that BeltaNo's PWHelpers and its tests call, with the
  * C types that PWWrappers marshals: a C# bool is a 4-byte int, Unicode strings and
  * chars are UTF-16 (uint16_t). On Windows the real client is used.
  * Built by stubs/dmscli.targets as dmscli.dll.so beside the program that uses it.
  */
 #include <stdint.h>
+#include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
 #define NAME_MAX_LEN 256
+
+/* PWWrappers.AADOC_ITEM */
+typedef struct
+{
+    int32_t projectId, documentId;
+} DocItem;
 
 /* PWWrappers.ObjectAccessEntry */
 typedef struct
@@ -67,6 +75,13 @@ static void copyName(uint16_t *target, const uint16_t *source)
 static Folder *findFolder(int id)
 {
     return id > 0 && id <= folderCount ? &folders[id - 1] : NULL;
+}
+
+/* The document, if it lies in that folder */
+static Document *findDocument(int projectId, int documentId)
+{
+    return findFolder(projectId) && documentId > 0 && documentId <= documentCount
+        && documents[documentId - 1].projectId == projectId ? &documents[documentId - 1] : NULL;
 }
 
 static int appendText(uint16_t *buffer, int length, int used, const uint16_t *text)
@@ -192,11 +207,11 @@ int aaApi_GetDocumentNamePath2(int projectId, int documentId, int useDesc, uint1
 {
     uint16_t separatorText[2] = { separator, 0 };
     buffer[0] = 0;
-    if (!findFolder(projectId) || documentId < 1 || documentId > documentCount
-        || documents[documentId - 1].projectId != projectId)
+    Document *document = findDocument(projectId, documentId);
+    if (!document)
         return 0;
     int used = appendText(buffer, length, appendPath(projectId, separatorText, buffer, length, 0), separatorText);
-    appendText(buffer, length, used, documents[documentId - 1].name);
+    appendText(buffer, length, used, document->name);
     return 1;
 }
 
@@ -254,5 +269,34 @@ int aaApi_ApplyAccessControlList(int objectType, int objectId1, int objectId2, i
     }
     if (subItemFlags == 15)
         stripAccessBeneath(objectId1);
+    return 1;
+}
+
+/* Makes the document's file, empty, in workdir and puts its path in buffer. */
+int aaApi_CopyOutDocument(int projectId, int documentId, const uint16_t *workdir, uint16_t *buffer, int length)
+{
+    static const uint16_t slash[] = { '/', 0 };
+    char path[NAME_MAX_LEN * 2];
+    int i = 0;
+    Document *document = findDocument(projectId, documentId);
+    if (!document)
+        return 0;
+    appendText(buffer, length, appendText(buffer, length, appendText(buffer, length, 0, workdir), slash), document->name);
+    for (; buffer[i] && i < (int)sizeof(path) - 1; i++)
+        path[i] = (char)buffer[i];
+    path[i] = 0;
+    FILE *file = fopen(path, "wb");
+    if (!file)
+        return 0;
+    fclose(file);
+    return 1;
+}
+
+/* Copies each document out to workdir; buffer ends with the last one's path. */
+int aaApi_ExportDocuments(uint32_t flags, int count, DocItem *documentItems, const uint16_t *workdir, uint16_t *buffer, int length)
+{
+    for (int i = 0; i < count; i++)
+        if (!aaApi_CopyOutDocument(documentItems[i].projectId, documentItems[i].documentId, workdir, buffer, length))
+            return 0;
     return 1;
 }

@@ -10,7 +10,7 @@ namespace BeltaNo
     public class PWWrappers
     {   
         [DllImport("C:\\Program Files\\Bentley\\ProjectWise\\bin\\dmscli.dll", EntryPoint = "aaApi_CopyOutDocument", CharSet = CharSet.Unicode)]
-        public static extern bool aaApi_CopyOutDocument(int lProjectNo, int lDocumentId, string lpctstrWorkdir, ref StringBuilder lptstrFileName, int lBufferSize);
+        public static extern bool aaApi_CopyOutDocument(int lProjectNo, int lDocumentId, string lpctstrWorkdir, StringBuilder lptstrFileName, int lBufferSize);
         [DllImport("C:\\Program Files\\Bentley\\ProjectWise\\bin\\dmscli.dll", EntryPoint = "aaApi_Initialize")]
         public static extern bool aaApi_Initialize(uint ulModule);
         [DllImport("dmawin.dll", EntryPoint = "aaApi_LoginDlgExt", CharSet = CharSet.Unicode)]
@@ -92,7 +92,7 @@ namespace BeltaNo
         public static extern int aaApi_GetDocumentNumericProperty(int iPropertyId, int lIndex);
         [DllImport("dmawin.dll", EntryPoint = "aaApi_CopyOutDocuments", CharSet = CharSet.Unicode)]	  
         public static extern int aaApi_CopyOutDocuments(												// Copy out a project
-		                            ulong ulFlags,				// Flags
+		                            uint ulFlags,				// Flags
 		                            int lCount,					// Count of documents to copy
 		                            IntPtr pDocuments, 			// aaDocument
 		                            [MarshalAs(UnmanagedType.LPWStr)] StringBuilder lpctstrWorkdir,		// Local directory
@@ -235,7 +235,7 @@ namespace BeltaNo
                                         int lCount,							// Count of documents to export in pDocuments
                                         IntPtr pDocuments,			// Pointer to an array of aaApi_DocItem, consisting of lCount no of records
                                         [In(), MarshalAs(UnmanagedType.LPWStr)] string lpctstrWorkdir,				// Destination Directory
-                                        ref IntPtr lptstrFileName,			// Buffer for dest. exported file name with path
+                                        IntPtr lptstrFileName,			// Buffer for dest. exported file name with path
                                         int lBufferSize					// The size of the buffer in chars
             );
         [DllImport("dmscli.dll", EntryPoint = "aaApi_SelectDocument", CharSet = CharSet.Unicode)]
@@ -258,7 +258,7 @@ namespace BeltaNo
                                     ref bool bIsOutToMe);
         [DllImport("dmscli.dll", EntryPoint = "aaApi_DeleteProject", CharSet = CharSet.Unicode)]
         public static extern bool aaApi_DeleteProject(int lProjectId,
-                                    ulong ulFlags,	//One or any combination of flags from AADELPROJECT_FLAGS
+                                    uint ulFlags,	//One or any combination of flags from AADELPROJECT_FLAGS
 		                            IntPtr fpCallBack,					//Pointer to the callback function-see PFNPROGRESSCALLBACK
 		                            IntPtr aaUserParm,						//Application specific value
 		                            ref int lplCount						//Number of deleted subprojects and documents
@@ -563,7 +563,7 @@ namespace BeltaNo
             public int lItemFlags;
             [MarshalAs(UnmanagedType.I4)]
             public int lManagerType;
-            [MarshalAs(UnmanagedType.I4)]
+            [MarshalAs(UnmanagedType.SysInt)]
             public IntPtr lpProject;
             [MarshalAs(UnmanagedType.I4)]
             public int  lFileUpdator; 
@@ -592,7 +592,8 @@ namespace BeltaNo
             public int Data1;                                      /* Is inside the aaGuid struct */
             public short Data2;
             public short Data3;
-            public char Data4;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+            public byte[] Data4;
         }
 
         #region Copy Out

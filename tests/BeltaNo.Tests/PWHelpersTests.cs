@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
@@ -14,7 +15,14 @@ namespace BeltaNo.Tests
         // The names of the folders and documents made here, by id, to read getPWdocs' rows by name
         private readonly Dictionary<string, string> folderNames = new Dictionary<string, string>();
         private readonly Dictionary<string, string> documentNames = new Dictionary<string, string>();
-        private readonly int plans, sheets, bridges, s1Dgn;
+        private readonly int plans, sheets, bridges, aDgn, s1Dgn;
+
+        // PWWrappers names dmscli.dll by its Windows install path for aaApi_CopyOutDocument: here that is the stand-in too
+        static PWHelpersTests()
+        {
+            NativeLibrary.SetDllImportResolver(typeof(PWWrappers).Assembly, (name, assembly, searchPath) =>
+                name.EndsWith("\\dmscli.dll") ? NativeLibrary.Load("dmscli.dll", assembly, searchPath) : IntPtr.Zero);
+        }
 
         // Datasource pwsrv:Roads: Plans (a.dgn) with Sheets (s1.dgn) beneath it, and Bridges, empty
         public PWHelpersTests()
@@ -23,7 +31,7 @@ namespace BeltaNo.Tests
             plans = CreateFolder(0, "Plans");
             sheets = CreateFolder(plans, "Sheets");
             bridges = CreateFolder(0, "Bridges");
-            CreateDocument(plans, "a.dgn");
+            aDgn = CreateDocument(plans, "a.dgn");
             s1Dgn = CreateDocument(sheets, "s1.dgn");
         }
 
@@ -116,6 +124,34 @@ namespace BeltaNo.Tests
 
             Assert.Equal(new[] { "1,5,4", "2,3,4" }, ReadAccess(plans));
             Assert.Empty(ReadAccess(sheets));
+        }
+
+        [Fact]
+        public void CopyOutAndExportMakeTheFileAndGiveItsPath()
+        {
+            string workdir = Directory.CreateTempSubdirectory().FullName;
+            StringBuilder fileName = new StringBuilder(1024);
+            Assert.True(PWWrappers.aaApi_CopyOutDocument(sheets, s1Dgn, workdir, fileName, fileName.Capacity));
+            Assert.Equal(Path.Combine(workdir, "s1.dgn"), fileName.ToString());
+            Assert.True(File.Exists(fileName.ToString()));
+
+            IntPtr item = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PWWrappers.AADOC_ITEM)));
+            Marshal.StructureToPtr(new PWWrappers.AADOC_ITEM { lProjectId = plans, lDocumentId = aDgn }, item, false);
+            IntPtr buffer = Marshal.AllocHGlobal(1024 * sizeof(char));
+            Assert.True(PWWrappers.aaApi_ExportDocuments(0, 1, item, workdir, buffer, 1024));
+            Assert.Equal(Path.Combine(workdir, "a.dgn"), Marshal.PtrToStringUni(buffer));
+            Assert.True(File.Exists(Marshal.PtrToStringUni(buffer)));
+            Marshal.FreeHGlobal(buffer);
+            Marshal.FreeHGlobal(item);
+            Directory.Delete(workdir, true);
+        }
+
+        // Structs that callers marshal by hand keep the native field sizes: a GUID is 16 bytes, a pointer pointer-sized
+        [Fact]
+        public void StructsMarshalWithTheNativeFieldSizes()
+        {
+            Assert.Equal(16, (int)Marshal.OffsetOf(typeof(PWWrappers.AADMSPROJITEM), "lComponentClassId") - (int)Marshal.OffsetOf(typeof(PWWrappers.AADMSPROJITEM), "guidVault"));
+            Assert.Equal(IntPtr.Size, (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCSELECT_ITEM), "lFileUpdator") - (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCSELECT_ITEM), "lpProject"));
         }
     }
 }
