@@ -18,8 +18,8 @@ namespace BeltaNo
 
                 string name = sBuilder.ToString();
 
-                IntPtr datasource = IntPtr.Zero; datasource = PWWrappers.aaApi_GetActiveDatasource();
-                IntPtr datasourceBuffers = IntPtr.Zero; datasourceBuffers = PWWrappers.aaApi_SelectDataSourceDataBufferByHandle(datasource);
+                IntPtr datasource = PWWrappers.aaApi_GetActiveDatasource();
+                IntPtr datasourceBuffers = PWWrappers.aaApi_SelectDataSourceDataBufferByHandle(datasource);
 
                 int datasourcePropertyName = 7;
 
@@ -28,7 +28,7 @@ namespace BeltaNo
 
                 return @"pw:\\" + datasourceName + @"\Documents\" + name;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -46,8 +46,8 @@ namespace BeltaNo
 
                 string name = sBuilder.ToString();
 
-                IntPtr datasource = IntPtr.Zero; datasource = PWWrappers.aaApi_GetActiveDatasource();
-                IntPtr datasourceBuffers = IntPtr.Zero; datasourceBuffers = PWWrappers.aaApi_SelectDataSourceDataBufferByHandle(datasource);
+                IntPtr datasource = PWWrappers.aaApi_GetActiveDatasource();
+                IntPtr datasourceBuffers = PWWrappers.aaApi_SelectDataSourceDataBufferByHandle(datasource);
 
                 int datasourcePropertyName = 7;
 
@@ -56,7 +56,7 @@ namespace BeltaNo
 
                 return @"pw:\" + datasourceName + @"\..\" +  name;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -65,7 +65,7 @@ namespace BeltaNo
 
         public static bool testaccess(int folderid)
         {
-            IntPtr accessControlSet = PWWrappers.aaApi_SelectAccessControlDataBuffer((uint)16, 2, folderid, 0, 0, 0, 0);
+            IntPtr accessControlSet = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, 2, folderid, 0, 0, 0, 0);
             int noOfRecords = PWWrappers.aaApi_DmsDataBufferGetCount(accessControlSet);
             PWWrappers.ObjectAccessEntry[] accessEntries = new
             PWWrappers.ObjectAccessEntry[noOfRecords];
@@ -97,8 +97,7 @@ namespace BeltaNo
             }
             PWWrappers.aaApi_DmsDataBufferFree(accessControlSet);
 
-            PWWrappers.ObjectAccessSet[] objectAccessSet;
-            objectAccessSet = new PWWrappers.ObjectAccessSet[1];
+            PWWrappers.ObjectAccessSet[] objectAccessSet = new PWWrappers.ObjectAccessSet[1];
             objectAccessSet[0].objectType = 2;
             objectAccessSet[0].entryCount = Convert.ToUInt32(noOfRecords);
             objectAccessSet[0].entries = ptrAE;
@@ -110,9 +109,8 @@ namespace BeltaNo
                     System.Runtime.InteropServices.Marshal.SizeOf(typeof(PWWrappers.ObjectAccessSet)), true);
             }
 
-            int numberOfElements = objectAccessSet.Length;
             PWWrappers.aaApi_ApplyAccessControlList(2, folderid, 0,
-                numberOfElements, ptrOAS, 15);
+                objectAccessSet.Length, ptrOAS, 15);
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrAE);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrOAS);
