@@ -94,7 +94,7 @@ namespace BeltaNo.Tests
             PWWrappers.ObjectAccessSet set = new PWWrappers.ObjectAccessSet { objectType = 2, entryCount = (uint)entries.Length, entries = entryArray };
             IntPtr setPointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PWWrappers.ObjectAccessSet)));
             Marshal.StructureToPtr(set, setPointer, false);
-            Assert.True(PWWrappers.aaApi_ApplyAccessControlList(2, folderId, 0, 1, setPointer, PWConstants.SUBITEM_ACCESS_UNCHANGED));
+            Assert.True(PWWrappers.aaApi_ApplyAccessControlList(PWConstants.AADMSAOTYPE_PROJECT, folderId, 0, 1, setPointer, PWConstants.SUBITEM_ACCESS_UNCHANGED));
             Marshal.FreeHGlobal(setPointer);
             Marshal.FreeHGlobal(entryArray);
         }
@@ -102,7 +102,7 @@ namespace BeltaNo.Tests
         // The folder's access list, an entry "member type,member id,access mask" each
         private static List<string> ReadAccess(int folderId)
         {
-            IntPtr buffer = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, 2, folderId, 0, 0, 0, 0);
+            IntPtr buffer = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, PWConstants.AADMSAOTYPE_PROJECT, folderId, 0, 0, 0, 0);
             List<string> entries = new List<string>();
             for (int i = 0; i < PWWrappers.aaApi_DmsDataBufferGetCount(buffer); i++)
             {

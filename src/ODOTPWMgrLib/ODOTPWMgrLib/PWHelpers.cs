@@ -65,7 +65,7 @@ namespace BeltaNo
 
         public static bool testaccess(int folderid)
         {
-            IntPtr accessControlSet = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, 2, folderid, 0, 0, 0, 0);
+            IntPtr accessControlSet = PWWrappers.aaApi_SelectAccessControlDataBuffer(16, PWConstants.AADMSAOTYPE_PROJECT, folderid, 0, 0, 0, 0);
             int noOfRecords = PWWrappers.aaApi_DmsDataBufferGetCount(accessControlSet);
             PWWrappers.ObjectAccessEntry[] accessEntries = new
             PWWrappers.ObjectAccessEntry[noOfRecords];
@@ -74,19 +74,19 @@ namespace BeltaNo
             {
 
                 PWWrappers.aaApi_DmsDataBufferGetNumericProperty(accessControlSet,
-                    8, x);
+                    PWConstants.ACCE_PROP_ACCEMASK, x);
 
                 int memberID = PWWrappers.aaApi_DmsDataBufferGetNumericProperty(accessControlSet,
-                    7, x);
+                    PWConstants.ACCE_PROP_MEMID, x);
 
                 int memberType = PWWrappers.aaApi_DmsDataBufferGetNumericProperty(accessControlSet,
-                    6, x);
+                    PWConstants.ACCE_PROP_MEMTYPE, x);
 
                 accessEntries[x].workflowId = 0;
                 accessEntries[x].stateId = 0;
                 accessEntries[x].memberType = memberType;
                 accessEntries[x].memberId = memberID;
-                accessEntries[x].accessMask = 4;
+                accessEntries[x].accessMask = PWConstants.AADMS_ACCESS_READ;
             }
 
             IntPtr ptrAE = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(PWWrappers.ObjectAccessEntry)) * accessEntries.Length);
@@ -109,8 +109,8 @@ namespace BeltaNo
                     System.Runtime.InteropServices.Marshal.SizeOf(typeof(PWWrappers.ObjectAccessSet)), true);
             }
 
-            PWWrappers.aaApi_ApplyAccessControlList(2, folderid, 0,
-                objectAccessSet.Length, ptrOAS, 15);
+            PWWrappers.aaApi_ApplyAccessControlList(PWConstants.AADMSAOTYPE_PROJECT, folderid, 0,
+                objectAccessSet.Length, ptrOAS, PWConstants.SUBITEM_ACCESS_STRIP_ALL);
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrAE);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrOAS);
@@ -139,7 +139,7 @@ namespace BeltaNo
                     {
                         for (int i = 0; i <= intDocsCount - 1; i++)
                         {
-                            int docID = PWWrappers.aaApi_GetDocumentNumericProperty(1, i);
+                            int docID = PWWrappers.aaApi_GetDocumentNumericProperty(PWConstants.DOC_PROP_ID, i);
                             lstFilesnFolders.Add(intFolders[0] + "~" + docID + "~File");
 
                         }
@@ -153,7 +153,7 @@ namespace BeltaNo
                 {
                     for (int i = 0; i <= SubFolders - 1; i++)
                     {
-                        int ProjID = PWWrappers.aaApi_GetProjectNumericProperty(1, i);
+                        int ProjID = PWWrappers.aaApi_GetProjectNumericProperty(PWConstants.PROJ_PROP_ID, i);
 
                         if (returntype == PWConstants.getPWDocsreturnOptions.returnBoth || returntype == PWConstants.getPWDocsreturnOptions.returnFoldersOnly)
                         {
