@@ -169,20 +169,20 @@ namespace BeltaNo
 
             } while (intFolders.Count > 0);
 
-            string[,] P8folders = new string[lstFilesnFolders.Count, 3];
+            string[,] rows = new string[lstFilesnFolders.Count, 3];
             for (int i = 0; i < lstFilesnFolders.Count; i++)
             {
-                string[] lstFilesnFolders2 = lstFilesnFolders[i].Split('~');
+                string[] itemParts = lstFilesnFolders[i].Split('~');
 
                 for (int j = 0; j < 3; j++)
                 {
-                    P8folders[i, j] = lstFilesnFolders2[j];
+                    rows[i, j] = itemParts[j];
 
                 }
 
             }
 
-            return lstFilesnFolders.Count>0 ? P8folders : null;
+            return lstFilesnFolders.Count>0 ? rows : null;
         }
 
     }
