@@ -55,12 +55,14 @@ namespace BeltaNo.Tests
         public void FolderAddressIsDatasourceDocumentsAndFolderPath()
         {
             Assert.Equal(@"pw:\\pwsrv:Roads\Documents\Plans\Sheets", PWHelpers.getPWFolderAddress(sheets));
+            Assert.Null(PWHelpers.getPWFolderAddress(-1));
         }
 
         [Fact]
         public void DocumentAddressIsDatasourceFolderPathAndName()
         {
             Assert.Equal(@"pw:\pwsrv:Roads\..\Plans\Sheets\s1.dgn", PWHelpers.getPWDocAddress(sheets, s1Dgn));
+            Assert.Null(PWHelpers.getPWDocAddress(plans, s1Dgn));
         }
 
         [Theory]
@@ -124,6 +126,7 @@ namespace BeltaNo.Tests
 
             Assert.Equal(new[] { "1,5,4", "2,3,4" }, ReadAccess(plans));
             Assert.Empty(ReadAccess(sheets));
+            Assert.False(PWHelpers.testaccess(-1));
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace BeltaNo
             try
             {
                 StringBuilder sBuilder = new StringBuilder(1024);
-                PWWrappers.aaApi_GetProjectNamePath2(folderID, false, delimiter, sBuilder, 1024);
+                if (!PWWrappers.aaApi_GetProjectNamePath2(folderID, false, delimiter, sBuilder, 1024)) { return null; }
 
                 string name = sBuilder.ToString();
 
@@ -42,7 +42,7 @@ namespace BeltaNo
             try
             {
                 StringBuilder sBuilder = new StringBuilder(1024);
-                PWWrappers.aaApi_GetDocumentNamePath2(ProjID, DocID, false, delimiter, sBuilder, 1024);
+                if (!PWWrappers.aaApi_GetDocumentNamePath2(ProjID, DocID, false, delimiter, sBuilder, 1024)) { return null; }
 
                 string name = sBuilder.ToString();
 
@@ -109,14 +109,14 @@ namespace BeltaNo
                     System.Runtime.InteropServices.Marshal.SizeOf(typeof(PWWrappers.ObjectAccessSet)), true);
             }
 
-            PWWrappers.aaApi_ApplyAccessControlList(PWConstants.AADMSAOTYPE_PROJECT, folderid, 0,
+            bool applied = PWWrappers.aaApi_ApplyAccessControlList(PWConstants.AADMSAOTYPE_PROJECT, folderid, 0,
                 objectAccessSet.Length, ptrOAS, PWConstants.SUBITEM_ACCESS_STRIP_ALL);
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrAE);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ptrOAS);
 
 
-            return true;
+            return applied;
 
         }
 
