@@ -137,7 +137,7 @@ namespace BeltaNo
 		                                [In, MarshalAs(UnmanagedType.LPWStr)]string lpctstrVersion,	// Version
 		                                [In]                bool	bLeaveOut,		// Leave file out..
 		                                [In]                uint	ulFlags,		// Operation Flags
-		                                [In, MarshalAs(UnmanagedType.LPWStr)]StringBuilder lptstrWorkingFile,	// Buffer for working path
+		                                [In, Out, MarshalAs(UnmanagedType.LPWStr)]StringBuilder lptstrWorkingFile,	// Buffer for working path
                                         [In]                int	lBufferSize,	// Buffer size	
 		                                [In, Out]           ref int   plAttributeId
         );

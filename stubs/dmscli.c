@@ -158,6 +158,8 @@ int aaApi_CreateDocument(int *documentId, int projectId, int storageId, int file
     documents = realloc(documents, (documentCount + 1) * sizeof(Document));
     documents[documentCount].projectId = projectId;
     copyName(documents[documentCount].name, name);
+    if (workingFile && sourceFile) /* its working file: the source file, as the stand-in keeps no copy */
+        appendText(workingFile, bufferSize, 0, sourceFile);
     *documentId = ++documentCount;
     return 1;
 }

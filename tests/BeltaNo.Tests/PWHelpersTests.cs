@@ -138,6 +138,11 @@ namespace BeltaNo.Tests
             Assert.Equal(Path.Combine(workdir, "s1.dgn"), fileName.ToString());
             Assert.True(File.Exists(fileName.ToString()));
 
+            int documentId = 0, attributeId = 0;
+            StringBuilder workingFile = new StringBuilder(1024);
+            Assert.True(PWWrappers.aaApi_CreateDocument(ref documentId, plans, 0, 0, 0, 0, 0, 0, fileName.ToString(), "b.dgn", "b.dgn", "", null, false, 0, workingFile, workingFile.Capacity, ref attributeId));
+            Assert.Equal(fileName.ToString(), workingFile.ToString());
+
             IntPtr item = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(PWWrappers.AADOC_ITEM)));
             Marshal.StructureToPtr(new PWWrappers.AADOC_ITEM { lProjectId = plans, lDocumentId = aDgn }, item, false);
             IntPtr buffer = Marshal.AllocHGlobal(1024 * sizeof(char));
