@@ -477,8 +477,8 @@ namespace BeltaNo
             [MarshalAs(UnmanagedType.LPWStr)]
             public string lpctstrVersion; // if null, the document will be there only 
 
-            [MarshalAs(UnmanagedType.LPWStr)]
-            public StringBuilder lptstrWorkingFile;
+            [MarshalAs(UnmanagedType.SysInt)]
+            public IntPtr lptstrWorkingFile;
 
             [MarshalAs(UnmanagedType.I4)]
             public int lBufferSize;

@@ -154,12 +154,13 @@ namespace BeltaNo.Tests
             Directory.Delete(workdir, true);
         }
 
-        // Structs that callers marshal by hand keep the native field sizes: a GUID is 16 bytes, a pointer pointer-sized
+        // The structs marshal with the native field sizes: a GUID is 16 bytes, a pointer (or buffer) pointer-sized
         [Fact]
         public void StructsMarshalWithTheNativeFieldSizes()
         {
             Assert.Equal(16, (int)Marshal.OffsetOf(typeof(PWWrappers.AADMSPROJITEM), "lComponentClassId") - (int)Marshal.OffsetOf(typeof(PWWrappers.AADMSPROJITEM), "guidVault"));
             Assert.Equal(IntPtr.Size, (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCSELECT_ITEM), "lFileUpdator") - (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCSELECT_ITEM), "lpProject"));
+            Assert.Equal(IntPtr.Size, (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCCREATE_PARAM), "lBufferSize") - (int)Marshal.OffsetOf(typeof(PWWrappers.AADOCCREATE_PARAM), "lptstrWorkingFile"));
         }
     }
 }
